@@ -33,6 +33,7 @@ public static class Host
 			Host.Tappable<click_traiphai>("trai");
 			Transform hien = Host.Make("hien");
 			Transform khung = Host.Make("khung", hien);
+			// The close button sits in khung: click_icon2 hides hien's other children.
 			Host.Tappable<click_thoat>("thoat", khung);
 			Host.Tappable<click_traiphai2>("phai", hien);
 			Host.Tappable<click_traiphai2>("trai", hien);
@@ -51,6 +52,7 @@ public static class Host
 				for (int i = 1; i <= 5 - page; i++)
 				{
 					Host.Make(category + "_" + i, worn).gameObject.SetActive(false);
+					// Each item's hien is the worn group, which it shows with only the same-named item.
 					click_thay2 item = Host.Tappable<click_thay2>(category + "_" + i, variants);
 					item.hien = worn.gameObject;
 					item.gameObject.SetActive(i == 1);
@@ -77,6 +79,7 @@ public static class Host
 			hien.gameObject.SetActive(false);
 			Host.Tappable<click_nextmain>("next2");
 		}
+		// main3 holds only the objects kept from the levels before it.
 	}
 
 	private static Transform Make(string name, Transform parent = null)

@@ -176,7 +176,7 @@ namespace UnityEngine
 			{
 				try
 				{
-					Engine.Resume(script.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, null) as IEnumerator);
+					Engine.Resume(script.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(script, null) as IEnumerator);
 				}
 				catch (TargetInvocationException e)
 				{
