@@ -108,16 +108,22 @@ public static class Host
 		return transform?.gameObject;
 	}
 
-	// Taps the object at the path, then runs frames until no coroutine waits.
+	// Taps the object at the path, then settles.
 	public static bool Tap(string path)
 	{
 		GameObject target = Host.Resolve(path);
 		bool tapped = target != null && Engine.Tap(target);
+		Host.Settle();
+		return tapped;
+	}
+
+	// Runs frames until no coroutine waits.
+	public static void Settle()
+	{
 		while (Engine.Update())
 		{
 			Thread.Sleep(10);
 		}
-		return tapped;
 	}
 
 	private static void Main()

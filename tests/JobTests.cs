@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -99,10 +98,7 @@ public class JobTests
 		Assert.True(Engine.Tap(Host.Resolve("hien/khung/thoat")));
 		Engine.Update();
 		Assert.True(Shown("hien/khung"));
-		while (Engine.Update())
-		{
-			Thread.Sleep(10);
-		}
+		Host.Settle();
 		Assert.False(Shown("hien/khung"));
 		Assert.Empty(ShownChildren("hien/khung"));
 		Assert.True(Tappable("icon/lan1/ao"));
