@@ -30,7 +30,8 @@ public class click_icon2 : MonoBehaviour
 			{
 				transform3.gameObject.SetActive(true);
 				// Sets how many variants click_traiphai2 cycles through: ao has 4, quan 3, the
-				// listed accessories 2. Any other name leaves the previous count.
+				// listed accessories 2. Any other name leaves the previous count. A new category starts
+				// again at variant 1.
 				if (base.name == "ao")
 				{
 					click_traiphai2.number = 4;
@@ -42,6 +43,10 @@ public class click_icon2 : MonoBehaviour
 				if (base.name == "khan" || base.name == "vong" || base.name == "toc" || base.name == "giay" || base.name == "mu" || base.name == "tui")
 				{
 					click_traiphai2.number = 2;
+				}
+				if (click_traiphai2.iconName != base.name)
+				{
+					click_traiphai2.nextnumber = 1;
 				}
 				click_traiphai2.iconName = base.name;
 			}

@@ -73,6 +73,12 @@ public class JobTests
 		Assert.Equal(new[] { "ao_4" }, ShownChildren("hien/khung/ao"));
 		Host.Tap("hien/phai");
 		Assert.Equal(new[] { "ao_1" }, ShownChildren("hien/khung/ao"));
+		Host.Tap("hien/trai");
+		Host.Tap("hien/khung/ao/ao_4");
+		Host.Tap("trai");
+		Host.Tap("icon/lan3/mu");
+		Host.Tap("hien/trai");
+		Assert.Equal(new[] { "mu_2" }, ShownChildren("hien/khung/mu"));
 	}
 
 	[Fact]
