@@ -17,32 +17,29 @@ public class click_icon : MonoBehaviour
 	private void OnMouseDown()
 	{
 		this.hien.SetActive(true);
-		Transform transform = GameObject.Find("aaaa").transform;
-		transform.audio.Play();
-		Transform transform2 = GameObject.Find("sao").transform;
-		foreach (Transform transform3 in transform2)
+		GameObject.Find("aaaa").transform.audio.Play();
+		foreach (Transform child in GameObject.Find("sao").transform)
 		{
-			transform3.gameObject.SetActive(false);
+			child.gameObject.SetActive(false);
 		}
-		foreach (Transform transform4 in this.hien.transform)
+		foreach (Transform child in this.hien.transform)
 		{
 			// Shows only the child named like this icon, plus the "khung" frame; every other child
 			// is hidden.
-			if (transform4.name == base.name || transform4.name == "khung")
+			if (child.name == base.name || child.name == "khung")
 			{
-				transform4.gameObject.SetActive(true);
+				child.gameObject.SetActive(true);
 			}
 			else
 			{
-				transform4.gameObject.SetActive(false);
+				child.gameObject.SetActive(false);
 			}
 		}
-		Transform transform5 = GameObject.Find("click").transform;
-		foreach (Transform transform6 in transform5.transform)
+		foreach (Transform button in GameObject.Find("click").transform)
 		{
 			// Turning off colliders under "click" stops OnMouseDown on the other icons while this
 			// panel is open.
-			transform6.gameObject.collider2D.enabled = false;
+			button.gameObject.collider2D.enabled = false;
 		}
 	}
 }

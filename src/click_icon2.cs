@@ -17,18 +17,17 @@ public class click_icon2 : MonoBehaviour
 	private void OnMouseDown()
 	{
 		this.hien.SetActive(true);
-		Transform transform = GameObject.Find("aaaa").transform;
-		transform.audio.Play();
-		Transform transform2 = GameObject.Find("sao").transform.FindChild("lungtung").transform;
-		if (transform2.gameObject.activeSelf)
+		GameObject.Find("aaaa").transform.audio.Play();
+		Transform lungtung = GameObject.Find("sao").transform.FindChild("lungtung");
+		if (lungtung.gameObject.activeSelf)
 		{
-			transform2.gameObject.SetActive(false);
+			lungtung.gameObject.SetActive(false);
 		}
-		foreach (Transform transform3 in this.hien.transform)
+		foreach (Transform child in this.hien.transform)
 		{
-			if (transform3.name == base.name || transform3.name == "khung" || transform3.name == "phai" || transform3.name == "trai")
+			if (child.name == base.name || child.name == "khung" || child.name == "phai" || child.name == "trai")
 			{
-				transform3.gameObject.SetActive(true);
+				child.gameObject.SetActive(true);
 				// Sets how many variants click_traiphai2 cycles through: ao has 4, quan 3, the
 				// listed accessories 2. Any other name leaves the previous count. A new category starts
 				// again at variant 1.
@@ -52,17 +51,16 @@ public class click_icon2 : MonoBehaviour
 			}
 			else
 			{
-				transform3.gameObject.SetActive(false);
+				child.gameObject.SetActive(false);
 			}
 		}
-		Transform transform4 = GameObject.Find("icon").transform;
-		foreach (Transform transform5 in transform4.transform)
+		foreach (Transform page in GameObject.Find("icon").transform)
 		{
-			foreach (Transform transform6 in transform5.transform)
+			foreach (Transform icon in page)
 			{
 				// Icons sit two levels under "icon"; all stay untappable until click_thay2 or
 				// click_thoat re-enables their colliders.
-				transform6.gameObject.collider2D.enabled = false;
+				icon.gameObject.collider2D.enabled = false;
 			}
 		}
 	}
