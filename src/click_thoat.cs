@@ -18,19 +18,18 @@ public class click_thoat : MonoBehaviour
 		// Unity runs an IEnumerator OnMouseDown as a coroutine, so the panel closes 0.2 seconds
 		// after the tap.
 		yield return new WaitForSeconds(0.2f);
-		Transform t = GameObject.Find("khung").transform;
-		foreach (Transform child in t)
+		Transform khung = GameObject.Find("khung").transform;
+		foreach (Transform child in khung)
 		{
 			child.gameObject.SetActive(false);
 		}
-		Transform tatcolider = GameObject.Find("icon").transform;
-		foreach (Transform transform in tatcolider.transform)
+		foreach (Transform page in GameObject.Find("icon").transform)
 		{
-			foreach (Transform transform2 in transform.transform)
+			foreach (Transform icon in page)
 			{
-				transform2.gameObject.collider2D.enabled = true;
+				icon.gameObject.collider2D.enabled = true;
 			}
 		}
-		t.gameObject.SetActive(false);
+		khung.gameObject.SetActive(false);
 	}
 }
