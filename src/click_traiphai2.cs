@@ -40,17 +40,17 @@ public class click_traiphai2 : MonoBehaviour
 				click_traiphai2.nextnumber = 1;
 			}
 		}
-		GameObject gameObject = GameObject.Find("khung").transform.FindChild(click_traiphai2.iconName).gameObject;
-		foreach (Transform transform in gameObject.transform)
+		Transform category = GameObject.Find("khung").transform.FindChild(click_traiphai2.iconName);
+		foreach (Transform variant in category)
 		{
 			// For example, iconName "ao" on page 2 shows ao_2 and hides the rest.
-			if (transform.name == click_traiphai2.iconName + "_" + click_traiphai2.nextnumber)
+			if (variant.name == click_traiphai2.iconName + "_" + click_traiphai2.nextnumber)
 			{
-				transform.gameObject.SetActive(true);
+				variant.gameObject.SetActive(true);
 			}
 			else
 			{
-				transform.gameObject.SetActive(false);
+				variant.gameObject.SetActive(false);
 			}
 		}
 	}
